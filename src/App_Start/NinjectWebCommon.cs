@@ -1,0 +1,56 @@
+using System;
+using System.Web;
+
+using Microsoft.Web.Infrastructure.DynamicModuleHelper;
+
+using Ninject;
+using Ninject.Web.Common;
+using velnotec.Models;
+[assembly: WebActivatorEx.PreApplicationStartMethod(typeof(velnotec.App_Start.NinjectWebCommon), "Start")]
+[assembly: WebActivatorEx.ApplicationShutdownMethodAttribute(typeof(velnotec.App_Start.NinjectWebCommon), "Stop")]
+namespace velnotec.App_Start
+{
+    public static class NinjectWebCommon 
+    {
+        private static readonly Bootstrapper bootstrapper = new Bootstrapper();
+
+       
+        public static void Start() 
+        {
+            DynamicModuleUtility.RegisterModule(typeof(OnePerRequestHttpModule));
+            DynamicModuleUtility.RegisterModule(typeof(NinjectHttpModule));
+            bootstrapper.Initialize(CreateKernel);
+        }
+        
+        public static void Stop()
+        {
+            bootstrapper.ShutDown();
+        }
+        
+        private static IKernel CreateKernel()
+        {
+            var kernel = new StandardKernel();
+            try
+            {
+                kernel.Bind<Func<IKernel>>().ToMethod(ctx => () => new Bootstrapper().Kernel);
+                kernel.Bind<IHttpModule>().To<HttpApplicationInitializationHttpModule>();
+
+                RegisterServices(kernel);
+                return kernel;
+            }
+            catch
+            {
+                kernel.Dispose();
+                throw;
+            }
+        }
+
+
+        private static void RegisterServices(IKernel kernel)
+        {
+            kernel.Bind<IOrderME>().To<OrderM>();
+            kernel.Bind<ILogin>().To<LoginClass>();
+            kernel.Bind<IAdmin>().To<AdminClass>();
+        }        
+    }
+}

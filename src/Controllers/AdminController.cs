@@ -1,0 +1,93 @@
+using velnotec.Models;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Web;
+using System.Web.Mvc;
+
+namespace velnotec.Controllers
+{
+    public class AdminController : Controller
+    {
+        // GET: Admin
+        IAdmin obj;
+        public AdminController(IAdmin i)
+        {
+            obj = i;
+        }
+        public ActionResult Admin()
+        {
+
+            return View();
+        }
+        public ActionResult myAdmin( Led l)
+        {
+
+            var ImageFile = Request.Files[0];
+            var mx = obj.getAll().Max(x => (int?)x.Id) ?? 0;
+            mx = mx + 1;
+            l.Image = mx +ImageFile.FileName.Substring(ImageFile.FileName.LastIndexOf('.')); ;
+            ImageFile.SaveAs(Server.MapPath("~//Files//" + l.Image ));
+            obj.adminFunc(l);
+            return RedirectToAction("Admin");
+        }
+        public ActionResult OrdersView()
+        {
+
+            Database1Entities2 db = new Database1Entities2();
+            CustOrder dbs = new CustOrder();
+            List<CustOrder> ob = db.CustOrders.ToList();
+            return View(ob);
+        }
+
+        public ActionResult DeleteORD()
+        {
+            Database1Entities2 db = new Database1Entities2();
+            int ID = int.Parse(Request["ID"]);
+            var i=db.CustOrders.Where(x=>x.Id==ID).SingleOrDefault();
+            db.CustOrders.Remove(i);
+            db.SaveChanges();
+            
+            return Redirect("/Admin/Admin");
+        }
+
+        public ActionResult CustomerView()
+        {
+            
+            Database1Entities2 db = new Database1Entities2();
+            Order dbs = new Order();
+            List<Order> ob=db.Orders.ToList();
+            return View(ob);
+        }
+
+        public ActionResult DeleteCus()
+        {
+            Database1Entities2 db = new Database1Entities2();
+            int ID = int.Parse(Request["ID"]);
+            var i = db.Orders.Where(x => x.Id == ID).SingleOrDefault();
+            db.Orders.Remove(i);
+            db.SaveChanges();
+
+            return Redirect("/Admin/Admin");
+        }
+        public ActionResult DeletePost()
+        {
+            Database1Entities2 db = new Database1Entities2();
+            Led l = new Led();
+            List<Led> le = db.Leds.ToList();
+            return View(le);
+
+        }
+
+        public ActionResult Del()
+        {
+            Database1Entities2 db = new Database1Entities2();
+            int ID = int.Parse(Request["ID"]);
+            var i = db.Leds.Where(x => x.Id == ID).SingleOrDefault();
+            db.Leds.Remove(i);
+            db.SaveChanges();
+
+            return Redirect("/Admin/Admin");
+        }
+    }
+}

@@ -1,0 +1,20 @@
+using velnotec.Models;
+using System.Collections.Generic;
+using System.Linq;
+using System.Web;
+using System.Web.Mvc;
+
+namespace velnotec.Controllers
+{
+    public class ModelsController : Controller
+    {
+        // GET: Models
+        public ActionResult Models()
+        {
+            Database1Entities2 ob = new Database1Entities2();
+            Led l = new Led();
+            List<Led> lo = ob.Leds.ToList();
+            return View(lo);
+        }
+    }
+}
