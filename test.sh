@@ -34,5 +34,24 @@ check "posts show with their pictures" 'page /Models/Models | grep -q "$b M$b 10
 curl -s -o /dev/null $site/Admin/Del?$(page /Admin/DeletePost | grep "$a M$a" | grep -o "ID=[0-9]*")
 check "a deleted post is gone, the other stays" 'page /Models/Models | grep -q "M$b" && ! page /Models/Models | grep -q "M$a"'
 
+e=c$$@shop.example
+curl -s -o /dev/null -d "Email=$e&Phone=5" $site/contact/myCustomer
+check "sign-up registers the email" 'page "/contact/CheckUser?email=$e" | grep -q true &&
+    page "/contact/CheckUser?email=x$e" | grep -q false'
+curl -s -o /dev/null -d "Email=admin@shop.example&Phone=5" $site/contact/myCustomer
+login()
+{
+    curl -s -o /dev/null -w "%{redirect_url} " -d "Email=$1&Phone=$2" $site/contact/myLogin
+}
+check "sign-in sends the admin, a customer and a stranger on" '[ "$(login admin@shop.example 5; login $e 5; login $e 6)" = \
+    "$site/Admin/Admin $site/contact/Ppage $site/contact/contact " ]'
+curl -s -o /dev/null -d "nam=M$b&ema=$e&q=2&siz=40" $site/contact/custOrd
+check "an order is listed, then deleted" 'id=$(page /Admin/OrdersView | grep "M$b $e 2 40" | grep -o "ID=[0-9]*") &&
+    curl -s -o /dev/null "$site/Admin/DeleteORD?$id" && ! page /Admin/OrdersView | grep -q "$e"'
+check "a customer is deleted" 'id=$(page /Admin/CustomerView | grep "$e 5" | grep -o "ID=[0-9]*") &&
+    curl -s -o /dev/null "$site/Admin/DeleteCus?$id" && ! page /Admin/CustomerView | grep -q "$e"'
+check "search by brand and by model" 'page "/contact/SearchResults?item=$b" | grep -q "\"ModelNo\":\"M$b\"" &&
+    page "/contact/SearchResults?item=M$b" | grep -q "\"Bname\":\"$b\"" && [ "$(page /contact/SearchResults?item=x$b)" = "[]" ]'
+
 echo "$passed passed, $failed failed"
 [ $failed = 0 ]

@@ -6,7 +6,6 @@ using System.Reflection;
 [assembly: System.Web.PreApplicationStartMethod(typeof(WebActivatorEx.PreApplicationStartMethodAttribute), "Run")]
 namespace WebActivatorEx
 {
-    [AttributeUsage(AttributeTargets.Assembly, AllowMultiple = true)]
     public class PreApplicationStartMethodAttribute : Attribute
     {
         readonly MethodInfo method;
