@@ -15,6 +15,13 @@ namespace velnotec.Controllers
         {
             obj = i;
         }
+        protected override void OnActionExecuting(ActionExecutingContext filterContext)
+        {
+            if ((string)Session["email"] != "admin@shop.example")
+            {
+                filterContext.Result = Redirect("~/contact/SignIn");
+            }
+        }
         public ActionResult Admin()
         {
 
@@ -24,9 +31,14 @@ namespace velnotec.Controllers
         {
 
             var ImageFile = Request.Files[0];
+            var extension = System.IO.Path.GetExtension(ImageFile.FileName).ToLower();
+            if (!new[] { "", ".png", ".jpg", ".jpeg", ".gif" }.Contains(extension))
+            {
+                return new HttpStatusCodeResult(400, "Only pictures can be posted");
+            }
             var mx = obj.getAll().Max(x => (int?)x.Id) ?? 0;
             mx = mx + 1;
-            l.Image = mx +ImageFile.FileName.Substring(ImageFile.FileName.LastIndexOf('.')); ;
+            l.Image = mx + extension;
             ImageFile.SaveAs(Server.MapPath("~//Files//" + l.Image ));
             obj.adminFunc(l);
             return RedirectToAction("Admin");
@@ -45,7 +57,10 @@ namespace velnotec.Controllers
             Database1Entities2 db = new Database1Entities2();
             int ID = int.Parse(Request["ID"]);
             var i=db.CustOrders.Where(x=>x.Id==ID).SingleOrDefault();
-            db.CustOrders.Remove(i);
+            if (i != null)
+            {
+                db.CustOrders.Remove(i);
+            }
             db.SaveChanges();
             
             return Redirect("/Admin/Admin");
@@ -65,7 +80,10 @@ namespace velnotec.Controllers
             Database1Entities2 db = new Database1Entities2();
             int ID = int.Parse(Request["ID"]);
             var i = db.Orders.Where(x => x.Id == ID).SingleOrDefault();
-            db.Orders.Remove(i);
+            if (i != null)
+            {
+                db.Orders.Remove(i);
+            }
             db.SaveChanges();
 
             return Redirect("/Admin/Admin");
@@ -84,7 +102,10 @@ namespace velnotec.Controllers
             Database1Entities2 db = new Database1Entities2();
             int ID = int.Parse(Request["ID"]);
             var i = db.Leds.Where(x => x.Id == ID).SingleOrDefault();
-            db.Leds.Remove(i);
+            if (i != null)
+            {
+                db.Leds.Remove(i);
+            }
             db.SaveChanges();
 
             return Redirect("/Admin/Admin");

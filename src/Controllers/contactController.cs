@@ -40,7 +40,11 @@ namespace velnotec.Controllers
         {
             string m = Request["nam"];
             string e = Request["ema"];
-            int q = int.Parse(Request["q"]);
+            int q;
+            if (!int.TryParse(Request["q"], out q))
+            {
+                return new HttpStatusCodeResult(400, "The quantity must be a number");
+            }
             string s = Request["siz"];
             
             Database1Entities2 ob = new Database1Entities2();
@@ -64,10 +68,11 @@ namespace velnotec.Controllers
 
 
             string email = Request["Email"];
-            Session["email"] = "admin@shop.example";
+            Session["email"] = null;
             string phone = Request["Phone"];
             if (obj1.Login(o, email,phone) && email == "admin@shop.example")
             {
+                Session["email"] = email;
                 return Redirect("~/Admin/Admin");
             }
             else if (obj1.Login(o,email,phone))
