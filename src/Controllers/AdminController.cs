@@ -47,7 +47,6 @@ namespace velnotec.Controllers
         {
 
             Database1Entities2 db = new Database1Entities2();
-            CustOrder dbs = new CustOrder();
             List<CustOrder> ob = db.CustOrders.ToList();
             return View(ob);
         }
@@ -70,7 +69,6 @@ namespace velnotec.Controllers
         {
             
             Database1Entities2 db = new Database1Entities2();
-            Order dbs = new Order();
             List<Order> ob=db.Orders.ToList();
             return View(ob);
         }
@@ -91,7 +89,6 @@ namespace velnotec.Controllers
         public ActionResult DeletePost()
         {
             Database1Entities2 db = new Database1Entities2();
-            Led l = new Led();
             List<Led> le = db.Leds.ToList();
             return View(le);
 

@@ -12,7 +12,6 @@ namespace velnotec.Controllers
         public ActionResult Models()
         {
             Database1Entities2 ob = new Database1Entities2();
-            Led l = new Led();
             List<Led> lo = ob.Leds.ToList();
             return View(lo);
         }

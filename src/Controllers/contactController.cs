@@ -32,7 +32,6 @@ namespace velnotec.Controllers
         {
             Database1Entities2 ob = new Database1Entities2();
             List<Led> list = ob.Leds.Where(x => x.ModelNo == item || x.Bname == item).ToList();
-            int count = list.Count();
             return Json(list, JsonRequestBehavior.AllowGet);
         }
 
@@ -103,7 +102,6 @@ namespace velnotec.Controllers
         {
             bool valid = false;
             Database1Entities2 ob = new Database1Entities2();
-            OrderM o = new OrderM();
 
             List<Order> list = ob.Orders.Where(x => x.Email == email).ToList();
             if (list.Count()>0)
