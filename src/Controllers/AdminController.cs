@@ -10,10 +10,10 @@ namespace velnotec.Controllers
     public class AdminController : Controller
     {
         // GET: Admin
-        IAdmin obj;
-        public AdminController(IAdmin i)
+        IAdmin admin;
+        public AdminController(IAdmin admin)
         {
-            obj = i;
+            this.admin = admin;
         }
         protected override void OnActionExecuting(ActionExecutingContext filterContext)
         {
@@ -36,11 +36,11 @@ namespace velnotec.Controllers
             {
                 return new HttpStatusCodeResult(400, "Only pictures can be posted");
             }
-            var mx = obj.getAll().Max(x => (int?)x.Id) ?? 0;
+            var mx = admin.getAll().Max(x => (int?)x.Id) ?? 0;
             mx = mx + 1;
             l.Image = mx + extension;
             ImageFile.SaveAs(Server.MapPath("~//Files//" + l.Image ));
-            obj.adminFunc(l);
+            admin.adminFunc(l);
             return RedirectToAction("Admin");
         }
         public ActionResult OrdersView()

@@ -11,8 +11,8 @@ namespace velnotec.Controllers
         // GET: Models
         public ActionResult Models()
         {
-            Database1Entities2 ob = new Database1Entities2();
-            List<Led> lo = ob.Leds.ToList();
+            Database1Entities2 db = new Database1Entities2();
+            List<Led> lo = db.Leds.ToList();
             return View(lo);
         }
     }

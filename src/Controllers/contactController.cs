@@ -9,12 +9,12 @@ namespace velnotec.Controllers
 {
     public class contactController : Controller
     {
-        IOrderME obj;
-        ILogin obj1;
-        public contactController(IOrderME ob,ILogin i)
+        IOrderME orders;
+        ILogin login;
+        public contactController(IOrderME orders, ILogin login)
         {
-            obj = ob;
-            obj1 = i;
+            this.orders = orders;
+            this.login = login;
         }
         public ActionResult Ppage()
         {
@@ -30,8 +30,8 @@ namespace velnotec.Controllers
 
         public JsonResult SearchResults(string item)
         {
-            Database1Entities2 ob = new Database1Entities2();
-            List<Led> list = ob.Leds.Where(x => x.ModelNo == item || x.Bname == item).ToList();
+            Database1Entities2 db = new Database1Entities2();
+            List<Led> list = db.Leds.Where(x => x.ModelNo == item || x.Bname == item).ToList();
             return Json(list, JsonRequestBehavior.AllowGet);
         }
 
@@ -46,14 +46,14 @@ namespace velnotec.Controllers
             }
             string s = Request["siz"];
             
-            Database1Entities2 ob = new Database1Entities2();
+            Database1Entities2 db = new Database1Entities2();
             CustOrder o = new CustOrder();
             o.Model_No = m;
             o.Email = e;
             o.Quantity = q;
             o.Size = s;
-            ob.CustOrders.Add(o);
-            ob.SaveChanges();
+            db.CustOrders.Add(o);
+            db.SaveChanges();
             return RedirectToAction("/Ppage");
         }
 
@@ -69,12 +69,12 @@ namespace velnotec.Controllers
             string email = Request["Email"];
             Session["email"] = null;
             string phone = Request["Phone"];
-            if (obj1.Login(o, email,phone) && email == "admin@shop.example")
+            if (login.Login(o, email,phone) && email == "admin@shop.example")
             {
                 Session["email"] = email;
                 return Redirect("~/Admin/Admin");
             }
-            else if (obj1.Login(o,email,phone))
+            else if (login.Login(o,email,phone))
             {
                 return RedirectToAction("/Ppage");
             }
@@ -92,7 +92,7 @@ namespace velnotec.Controllers
         public ActionResult myCustomer( Order cus)
         {
             cus.Date = DateTime.Now.ToString();
-            obj.Order(cus);
+            orders.Order(cus);
             return RedirectToAction("Ppage");
         }
 
@@ -101,9 +101,9 @@ namespace velnotec.Controllers
         public JsonResult CheckUser(string email)
         {
             bool valid = false;
-            Database1Entities2 ob = new Database1Entities2();
+            Database1Entities2 db = new Database1Entities2();
 
-            List<Order> list = ob.Orders.Where(x => x.Email == email).ToList();
+            List<Order> list = db.Orders.Where(x => x.Email == email).ToList();
             if (list.Count()>0)
             {
                 valid = true;
