@@ -2,6 +2,7 @@ using velnotec.Models;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Net;
 using System.Web;
 using System.Web.Mvc;
 
@@ -34,7 +35,7 @@ namespace velnotec.Controllers
             var extension = System.IO.Path.GetExtension(ImageFile.FileName).ToLower();
             if (!new[] { "", ".png", ".jpg", ".jpeg", ".gif" }.Contains(extension))
             {
-                return new HttpStatusCodeResult(400, "Only pictures can be posted");
+                return new HttpStatusCodeResult(HttpStatusCode.BadRequest, "Only pictures can be posted");
             }
             var mx = admin.getAll().Max(x => (int?)x.Id) ?? 0;
             mx = mx + 1;

@@ -2,6 +2,7 @@ using velnotec.Models;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Net;
 using System.Web;
 using System.Web.Mvc;
 
@@ -42,7 +43,7 @@ namespace velnotec.Controllers
             int q;
             if (!int.TryParse(Request["q"], out q))
             {
-                return new HttpStatusCodeResult(400, "The quantity must be a number");
+                return new HttpStatusCodeResult(HttpStatusCode.BadRequest, "The quantity must be a number");
             }
             string s = Request["siz"];
             
